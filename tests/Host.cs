@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Threading;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    // A stand-in host of its own for one test (stubs/host/run with SMART_HOST), and the
+    // messages that the programs send each other, through the user32 stand-in.
+    public sealed class Host : IDisposable
+    {
+        public static readonly string Root = FindRoot();
+        public readonly string Dir = Path.Combine(Path.GetTempPath(), "smarthost-" + Guid.NewGuid().ToString("N"));
+        public readonly string Install;
+        public string Drive => Path.Combine(Dir, "C");
+        public string Temp => Path.Combine(Install, "temp");
+        public string Log => Path.Combine(Dir, "installed.log");
+        public readonly Dictionary<string, string> Env = new Dictionary<string, string>();
+
+        [DllImport("user32.dll")] static extern IntPtr SendMessage(IntPtr hWnd, uint Msg, UIntPtr wParam, IntPtr lParam);
+        [DllImport("user32.dll")] static extern uint RegisterWindowMessage(string lpString);
+        [DllImport("user32.dll")] static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
+
+        public Host()
+        {
+            var prepare = Run("RALLALIA", true);
+            Install = prepare.StandardOutput.ReadToEnd().Trim();
+            prepare.WaitForExit();
+            Directory.CreateDirectory(Temp);
+        }
+
+        static string FindRoot()
+        {
+            var dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "SmartUpdate.proj"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            return dir;
+        }
+
+        Process Run(string name, bool prepare)
+        {
+            var info = new ProcessStartInfo("bash", $"\"{Root}/stubs/host/run\" {name}")
+            { UseShellExecute = false, RedirectStandardOutput = prepare };
+            info.EnvironmentVariables["SMART_HOST"] = Dir;
+            if (prepare) info.EnvironmentVariables["SMART_HOST_PREPARE"] = "1";
+            foreach (var e in Env) info.EnvironmentVariables[e.Key] = e.Value;
+            return Process.Start(info);
+        }
+
+        // Starts a program with its start command; waits for its window when it has a title.
+        public Process Start(string name, string title = null)
+        {
+            var p = Run(name, false);
+            if (title != null) Assert.True(Until(() => Window(title)), name + " shows no window");
+            return p;
+        }
+
+        public static bool Window(string title) => FindWindow(null, title) != IntPtr.Zero;
+
+        public static void Broadcast(int code) =>
+            SendMessage(new IntPtr(0xffff), RegisterWindowMessage("pintobar"), new UIntPtr((uint)code), IntPtr.Zero);
+
+        // Copies the stand-in installer to path; it records its file name in Log when it runs.
+        public string Installer(string path)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.Copy(Path.Combine(Root, "out/installer/installer.exe"), path, true);
+            return path;
+        }
+
+        public bool Ran(string file) => File.Exists(Log) && Array.IndexOf(File.ReadAllLines(Log), file) >= 0;
+
+        public static bool Until(Func<bool> condition, int seconds = 20)
+        {
+            var end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end) return false;
+                Thread.Sleep(200);
+            }
+            return true;
+        }
+
+        public void Dispose()
+        {
+            // Every process of this host works in its install folder: end them all.
+            var kill = new ProcessStartInfo("bash", "-c 'for p in /proc/[0-9]*; do case \"$(readlink $p/cwd)\" in \"$0\"*) kill -9 ${p#/proc/};; esac; done' \"" + Dir + "\"")
+            { UseShellExecute = false };
+            Process.Start(kill).WaitForExit();
+            Thread.Sleep(300);
+            try { Directory.Delete(Dir, true); } catch (IOException) { }
+        }
+    }
+}
