@@ -5,7 +5,6 @@ using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
 using System.Xml;
-using CsdFinish;
 using System.Management;
 using Microsoft.Win32;
 

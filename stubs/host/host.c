@@ -124,6 +124,13 @@ MAP2(rename)
 MAP2(link)
 MAP2(symlink)
 
+int execve(const char *path, char *const argv[], char *const envp[])
+{
+    char b[PATH_MAX];
+    NEXT(execve);
+    return next(map(path, b), argv, envp);
+}
+
 int open(const char *path, int flags, ...)
 {
     char b[PATH_MAX];
