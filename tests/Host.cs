@@ -20,6 +20,9 @@ namespace Tests
         public string Drive => Path.Combine(Dir, "C");
         public string Temp => Path.Combine(Install, "temp");
         public string Log => Path.Combine(Dir, "installed.log");
+        // The machine's WMI description and the server's files, this host's own copies.
+        public string Wmi => Path.Combine(Dir, "wmi.xml");
+        public string Www => Path.Combine(Dir, "www");
         public readonly Dictionary<string, string> Env = new Dictionary<string, string>();
 
         [DllImport("user32.dll")] static extern IntPtr SendMessage(IntPtr hWnd, uint Msg, UIntPtr wParam, IntPtr lParam);
@@ -28,6 +31,16 @@ namespace Tests
 
         public Host()
         {
+            string www = Path.Combine(Root, "stubs/server/www");
+            foreach (var file in Directory.GetFiles(www, "*", SearchOption.AllDirectories))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(Www + file.Substring(www.Length)));
+                File.Copy(file, Www + file.Substring(www.Length));
+            }
+            File.Copy(Path.Combine(Root, "stubs/machine/wmi.xml"), Wmi);
+            Env["SMART_WWW"] = Www;
+            Env["SMART_WMI"] = Wmi;
+            Env["SMART_SERVER_PORT"] = "18181";
             var prepare = Run("RALLALIA", true);
             Install = prepare.StandardOutput.ReadToEnd().Trim();
             prepare.WaitForExit();
@@ -72,7 +85,16 @@ namespace Tests
             return path;
         }
 
-        public bool Ran(string file) => File.Exists(Log) && Array.IndexOf(File.ReadAllLines(Log), file) >= 0;
+        public static void Edit(string path, string from, string to) =>
+            File.WriteAllText(path, File.ReadAllText(path).Replace(from, to));
+
+        // Presses keys in the window of that title (xdotool), as a user does.
+        public static void Keys(string title, string keys) =>
+            Process.Start("xdotool", $"search --name \"{title}\" windowfocus --sync key {keys}").WaitForExit();
+
+        public string[] Installed => File.Exists(Log) ? File.ReadAllLines(Log) : new string[0];
+
+        public bool Ran(string file) => Array.IndexOf(Installed, file) >= 0;
 
         public static bool Until(Func<bool> condition, int seconds = 20)
         {

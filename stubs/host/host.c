@@ -111,7 +111,24 @@ MAP1(int, stat, (const char *path, struct stat *st), st)
 MAP1(int, lstat, (const char *path, struct stat *st), st)
 MAP1(int, mkdir, (const char *path, mode_t mode), mode)
 MAP1(DIR *, opendir, (const char *path))
-MAP1(ssize_t, readlink, (const char *restrict path, char *restrict out, size_t size), out, size)
+/* Mono names a process that it started itself after the full path of /proc/<pid>/exe (its
+ * own link in $SMART_HOST_BIN): it gets the link's name alone, as other processes do. Its own
+ * /proc/<pid>/exe stays whole: Mono starts managed programs with it. */
+ssize_t readlink(const char *restrict path, char *restrict out, size_t size)
+{
+    char b[PATH_MAX];
+    const char *bin = getenv("SMART_HOST_BIN");
+    NEXT(readlink);
+    ssize_t n = next(map(path, b), out, size);
+    size_t len = bin ? strlen(bin) : 0;
+    if (n > (ssize_t)len + 1 && strncmp(path, "/proc/", 6) == 0 && isdigit((unsigned char)path[6])
+        && atoi(path + 6) != getpid() && strcmp(path + strlen(path) - 4, "/exe") == 0 && strncmp(out, bin, len) == 0 && out[len] == '/') {
+        memmove(out, out + len + 1, n - len - 1);
+        memset(out + n - len - 1, 0, len + 1);
+        n -= len + 1;
+    }
+    return n;
+}
 MAP1(char *, realpath, (const char *restrict path, char *restrict out), out)
 MAP1(int, remove, (const char *path))
 MAP1(int, rmdir, (const char *path))
