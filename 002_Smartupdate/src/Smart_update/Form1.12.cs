@@ -1,11 +1,6 @@
-using MouseKeyboardLibrary;
 using System;
 using System.Management;
 using System.Windows.Forms;
-using Kernel32;
-using user32;
-using BRIVERIA_GAME_SDK;
-using ADT;
 
 
 namespace Smart_update

@@ -1,8 +1,6 @@
 using System.Drawing;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using CustomControl;
-using InputSimulatorStuff;
 using System.Management;
 
 
