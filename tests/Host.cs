@@ -68,7 +68,7 @@ namespace Tests
         public Process Start(string name, string title = null)
         {
             var p = Run(name, false);
-            if (title != null) Assert.True(Until(() => Window(title)), name + " shows no window");
+            if (title != null) Assert.True(Until(() => Window(title), 60), name + " shows no window");
             return p;
         }
 
