@@ -94,7 +94,6 @@ namespace Smart_update
             bios_group = new ArrayList();
             f3 = new Form3();
             this.Opacity = 0;
-            this.Enabled = false;
         }
 
         private void Form1_Load(object sender, EventArgs e)
@@ -157,6 +156,7 @@ namespace Smart_update
                 detect();
                 que_add();
                 item_count();
+                getstatus();
                 Lolayout_left();
                 Lolayout_middle();
                 fm2();
@@ -214,10 +214,10 @@ namespace Smart_update
             saveName = final_link.Substring(index + 1);
             string savePath = goal + saveName;
 
-            this.Enabled = false;
+            // Hidden while it installs; checkin and op bring the window back.
+            this.Opacity = 0;
             WebClient client = new WebClient();
             client.DownloadFile(final_link, savePath);
-            this.Enabled = true;
 
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.Load(goal + "driver.xml");

@@ -10,7 +10,6 @@ namespace Smart_update
     {
         public Form3()
         {
-            this.Text = "Smart Update";
             this.FormBorderStyle = FormBorderStyle.None;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.ShowInTaskbar = false;
