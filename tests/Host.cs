@@ -92,6 +92,10 @@ namespace Tests
         public static void Keys(string title, string keys) =>
             Process.Start("xdotool", $"search --name \"{title}\" windowfocus --sync key {keys}").WaitForExit();
 
+        // Clicks at x, y in the window of that title.
+        public static void Click(string title, int x, int y) =>
+            Process.Start("xdotool", $"search --name \"^{title}$\" mousemove --window %1 {x} {y} click 1").WaitForExit();
+
         public string[] Installed => File.Exists(Log) ? File.ReadAllLines(Log) : new string[0];
 
         public bool Ran(string file) => Array.IndexOf(Installed, file) >= 0;
