@@ -111,12 +111,27 @@ namespace Tests
             return true;
         }
 
+        static bool OrphanZombie(string dir)
+        {
+            try
+            {
+                string stat = File.ReadAllText(Path.Combine(dir, "stat"));
+                string[] fields = stat.Substring(stat.LastIndexOf(')') + 2).Split(' ');
+                return fields[0] == "Z" && fields[1] == "1" && stat.Contains(".ex");
+            }
+            catch (IOException) { return false; }
+            catch (UnauthorizedAccessException) { return false; }
+        }
+
         public void Dispose()
         {
             // Every process of this host works in its install folder: end them all.
             var kill = new ProcessStartInfo("bash", "-c 'for p in /proc/[0-9]*; do case \"$(readlink $p/cwd)\" in \"$0\"*) kill -9 ${p#/proc/};; esac; done' \"" + Dir + "\"")
             { UseShellExecute = false };
             Process.Start(kill).WaitForExit();
+            // An ended program stays listed under its name until it is reaped, and the next
+            // host's copy would take it for a running one (PrevInstance): wait for that.
+            Until(() => Array.TrueForAll(Directory.GetDirectories("/proc"), dir => !OrphanZombie(dir)), 60);
             Thread.Sleep(300);
             try { Directory.Delete(Dir, true); } catch (IOException) { }
         }
