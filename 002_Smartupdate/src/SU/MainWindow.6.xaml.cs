@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Security.Principal;
 using System.Management;
 using System.Runtime.InteropServices;
-using InputSimulatorLib;
 using System.Windows.Interop;
 
 namespace SU

@@ -4,7 +4,6 @@ using System.Windows.Media.Imaging;
 using System.Management;
 using System.Windows.Forms;
 using WindowsInput;
-using WindowsInput.Native;
 
 
 namespace SU

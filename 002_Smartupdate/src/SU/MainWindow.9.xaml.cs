@@ -6,7 +6,6 @@ using System.Security.Principal;
 using System.Windows.Media.Imaging;
 using System.Windows.Threading;
 using WindowsInput;
-using WindowsInput.Native;
 using System.Windows.Interop;
 
 namespace SU
