@@ -96,6 +96,16 @@ namespace Tests
         public static void Click(string title, int x, int y) =>
             Process.Start("xdotool", $"search --name \"^{title}$\" mousemove --window %1 {x} {y} click 1").WaitForExit();
 
+        // The visible windows of that title.
+        public static int Windows(string title)
+        {
+            var search = new ProcessStartInfo("xdotool", $"search --onlyvisible --name \"^{title}$\"") { UseShellExecute = false, RedirectStandardOutput = true };
+            var p = Process.Start(search);
+            string found = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return found.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length;
+        }
+
         public string[] Installed => File.Exists(Log) ? File.ReadAllLines(Log) : new string[0];
 
         public bool Ran(string file) => Array.IndexOf(Installed, file) >= 0;
