@@ -2726,6 +2726,11 @@ namespace SU
 											clean(ref touchpad);
 											btn_Tpad2.Content = secT.Attributes["version"].Value;
 										}
+										else if (secT.Name == "Rname2")
+										{
+											touchpad2 = secT.InnerText.ToString();
+											clean(ref touchpad2);
+										}
 										else if (secT.Name == "Rlink")
 											touchpadLink = secT.InnerText.ToString();
 										else if (secT.Name == "default_Rname")
@@ -2748,6 +2753,11 @@ namespace SU
 											touchpad = secT.InnerText.ToString();
 											clean(ref touchpad);
 											btn_Tpad2.Content = secT.Attributes["version"].Value;
+										}
+										else if (secT.Name == "R3name2")
+										{
+											touchpad2 = secT.InnerText.ToString();
+											clean(ref touchpad2);
 										}
 										else if (secT.Name == "R3link")
 											touchpadLink = secT.InnerText.ToString();
@@ -2780,6 +2790,11 @@ namespace SU
 											touchpad_p27 = secT.InnerText.ToString();
 											clean(ref touchpad_p27);
 											btn_Tpad2.Content = secT.Attributes["version"].Value;
+										}
+										else if (secT.Name == "name2")
+										{
+											touchpad2 = secT.InnerText.ToString();
+											clean(ref touchpad2);
 										}
 										else if (secT.Name == "link")
 											touchpadLink = secT.InnerText.ToString();
