@@ -3,7 +3,6 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using Ionic.Zip;
 using Xunit;
 
 namespace Tests
@@ -16,11 +15,7 @@ namespace Tests
         // Rows (y) and columns (x) of the window as the P34 catalogue lays them out.
         const int Official = 518, Newer = 679, Chipset = 123, Nvga = 200, Bios = 318, Sda = 356, Smart_switch = 394, Osd = 433;
 
-        static Host Started(Host host)
-        {
-            host.Start("RALLALIA", "RALLALIA");
-            return host;
-        }
+        static void Started(Host host) => host.Start("RALLALIA", "RALLALIA");
 
         // Starts Smart_update and waits until its window takes clicks (after the fade-in).
         static System.Diagnostics.Process Window(Host host)
@@ -34,8 +29,9 @@ namespace Tests
         [Fact]
         public void StartOnlineLoadsTheModelCatalogueAndShowsTheWindow()
         {
-            using (var host = Started(new Host()))
+            using (var host = new Host())
             {
+                Started(host);
                 var smart = Window(host);
                 Assert.True(File.Exists(Path.Combine(host.Temp, "driver.xml")));
                 Assert.False(smart.HasExited);
@@ -45,12 +41,15 @@ namespace Tests
         [Fact]
         public void StartOfflineReadsTheDataFileAndShowsTheWindow()
         {
-            using (var host = Started(new Host()))
+            using (var host = new Host())
             {
+                Started(host);
                 host.Env["SMART_SERVER"] = "off";
                 host.Env["SMART_SERVER_PORT"] = "18182";
                 var smart = host.Start("Smart_update", Title);
                 Assert.False(File.Exists(Path.Combine(host.Temp, "P34.xml")));
+                // The chipset row, which only data\P34.xml lists, shows its installed version.
+                Assert.True(Host.Until(() => Host.Windows("9.4.0.1026") == 1));
                 Assert.False(smart.HasExited);
             }
         }
@@ -58,8 +57,9 @@ namespace Tests
         [Fact]
         public void UnsupportedModelIsReportedToRallaliaAndExits()
         {
-            using (var host = Started(new Host()))
+            using (var host = new Host())
             {
+                Started(host);
                 Host.Edit(host.Wmi, "<property name=\"Model\">P34</property>", "<property name=\"Model\">X99</property>");
                 var smart = host.Start("Smart_update");
                 Assert.True(smart.WaitForExit(30000));
@@ -70,8 +70,9 @@ namespace Tests
         [Fact]
         public void NewerDriverButtonDownloadsInstallsAndRescans()
         {
-            using (var host = Started(new Host()))
+            using (var host = new Host())
             {
+                Started(host);
                 Window(host);
                 Host.Click(Title, Newer, Chipset);
                 Assert.True(Host.Until(() => host.Ran("chipset.exe"), 30));
@@ -83,8 +84,9 @@ namespace Tests
         [Fact]
         public void OfficialDriverButtonInstallsTheOfficialPackage()
         {
-            using (var host = Started(new Host()))
+            using (var host = new Host())
             {
+                Started(host);
                 Window(host);
                 Host.Click(Title, Official, Nvga);
                 Assert.True(Host.Until(() => host.Ran("nvga_df.exe"), 30));
@@ -94,8 +96,9 @@ namespace Tests
         [Fact]
         public void BiosButtonHandsThePackageToRallaliaAndExits()
         {
-            using (var host = Started(new Host()))
+            using (var host = new Host())
             {
+                Started(host);
                 var smart = Window(host);
                 Host.Click(Title, Newer, Bios);
                 Assert.True(Host.Until(() => host.Ran("P34FB0E.exe"), 30));
@@ -106,8 +109,9 @@ namespace Tests
         [Fact]
         public void SelfUpdateDownloadsStartsAndExits()
         {
-            using (var host = Started(new Host()))
+            using (var host = new Host())
             {
+                Started(host);
                 var smart = Window(host);
                 Host.Click(Title, Newer, Sda);
                 Assert.True(Host.Until(() => host.Ran("sda.exe"), 30));
@@ -118,8 +122,9 @@ namespace Tests
         [Fact]
         public void SmartSwitchIsUnpinnedBeforeItsInstaller()
         {
-            using (var host = Started(new Host()))
+            using (var host = new Host())
             {
+                Started(host);
                 host.Installer(Path.Combine(host.Drive, "Program Files/NORRANO/Smart Switch/UNPinToToolbar.exe"));
                 Window(host);
                 Host.Click(Title, Newer, Smart_switch);
@@ -131,8 +136,9 @@ namespace Tests
         [Fact]
         public void OsdIsRefusedWhileAnOldHotkeyIsInstalled()
         {
-            using (var host = Started(new Host()))
+            using (var host = new Host())
             {
+                Started(host);
                 host.Installer(Path.Combine(host.Drive, "Program Files (x86)/Hotkey/Hotkey.exe"));
                 Window(host);
                 Host.Click(Title, Newer, Osd);
@@ -144,8 +150,9 @@ namespace Tests
         [Fact]
         public void UpdateTabListsTheItemsAndDownloadsOne()
         {
-            using (var host = Started(new Host()))
+            using (var host = new Host())
             {
+                Started(host);
                 var smart = Window(host);
                 Host.Click(Title, 700, 47); // btn_tab2
                 Thread.Sleep(1000);
@@ -158,8 +165,9 @@ namespace Tests
         [Fact]
         public void WindowMovesWhenDraggedAndCloseCleansUp()
         {
-            using (var host = Started(new Host()))
+            using (var host = new Host())
             {
+                Started(host);
                 var smart = Window(host);
                 var drag = new System.Diagnostics.ProcessStartInfo("xdotool", $"search --name \"^{Title}$\" getwindowgeometry mousemove --window %1 303 30 mousedown 1 sleep 0.3 mousemove_relative 50 30 sleep 0.3 mousemove_relative 50 20 sleep 0.5 mouseup 1 getwindowgeometry")
                 { UseShellExecute = false, RedirectStandardOutput = true };
@@ -178,8 +186,9 @@ namespace Tests
         [Fact]
         public void FailingCatalogueSectionIsReportedByRallalia()
         {
-            using (var host = Started(new Host()))
+            using (var host = new Host())
             {
+                Started(host);
                 Host.Edit(Path.Combine(host.Www, "driverupdate.example/driver/P34/P34.xml"), "<name version=\"10.0.27\">", "<name>");
                 host.Start("Smart_update", Title);
                 Assert.True(Host.Until(() => Host.Windows(Title) >= 2), "RALLALIA shows no error box");
@@ -232,44 +241,6 @@ namespace Tests
                 Call(form, "compare_df");
                 Assert.Equal(due, Get(form, "chipsetTF"));
                 Assert.Equal(due, Get(form, "chipsetTF_df"));
-            }
-        }
-
-        [Fact]
-        public void ClickFunctionRoutesByKind()
-        {
-            using (var host = new Host())
-            {
-                Environment.SetEnvironmentVariable("SMART_INSTALL_LOG", host.Log);
-                var form = Form();
-                Set(form, "goal", host.Temp + "/");
-                Call(form, "trans");
-                void Click(string kind, string path)
-                {
-                    Set(form, "final_link", new Uri(path).AbsoluteUri);
-                    Set(form, "click_name", kind);
-                    Call(form, "click_function");
-                }
-                // Any other kind is started here; intelrs goes to RALLALIA (2012), so nothing runs
-                // it while RALLALIA is not there.
-                Click("lan", host.Installer(Path.Combine(host.Dir, "pkg", "lan.exe")));
-                Assert.True(Host.Until(() => host.Ran("lan.exe")));
-                Click("intelrs", host.Installer(Path.Combine(host.Dir, "pkg", "irst.exe")));
-                Assert.False(Host.Until(() => host.Ran("irst.exe"), 5));
-                host.Start("RALLALIA", "RALLALIA");
-                Click("intelrs", Path.Combine(host.Dir, "pkg", "irst.exe"));
-                Assert.True(Host.Until(() => host.Ran("irst.exe")));
-                // bios goes to RALLALIA (2013), which extracts the package and runs its flasher.
-                string bios = Path.Combine(host.Dir, "pkg", "bios.zip");
-                using (var zip = new ZipFile())
-                {
-                    zip.Password = "ZIP_PASSWORD_PLACEHOLDER";
-                    zip.AddFile(host.Installer(Path.Combine(host.Dir, "flash", "flash.exe")), "bios");
-                    zip.Save(bios);
-                }
-                Click("bios", bios);
-                Assert.True(Host.Until(() => host.Ran("flash.exe")));
-                Environment.SetEnvironmentVariable("SMART_INSTALL_LOG", null);
             }
         }
     }

@@ -110,6 +110,10 @@ namespace Tests
             Assert.False(Flag("lanTF", "lan", "l", "lanversion", "1.2", "lanLv", "1.2.3"));
             Assert.True(Flag("nvgaTF", "nvga", "n", "nvgaversion", "9.18"));
             Assert.False(Flag("audioTF", "audioversion", "6.0", "audioLv", "5.0"));
+            // No hotkey tool installed: due only on the models Smart Update lists. The SDA's name forces it.
+            Assert.True(Flag("hotkeyTF", "hotkey", "h", "hotkeyversion", "1.0", "modelname", "P15"));
+            Assert.False(Flag("hotkeyTF", "hotkey", "h", "hotkeyversion", "1.0", "modelname", "P34"));
+            Assert.True(Flag("sdaTF", "sda", "s", "sdaversion", "1.0.0", "sdaLv", "1.0.0", "sdaLn", "Smart Driver Agent"));
             // BIOS: another date updates; on the same date the suffix decides; an EC update counts.
             string[] same = { "bios", "2015/03/12", "biosLn", "2015/03/12", "biosLv", "FB0D" };
             Assert.True(Flag("biosTF", "bios", "2015/06/30", "biosLn", "2015/03/12", "biosLv", "FB0D", "biosversion", "FB0D"));

@@ -69,9 +69,18 @@ namespace urgent
             intelrsTF = differs(intelrs, intelrsversion, intelrsLv, intelrsTF);
             intelmeTF = differs(intelme, intelmeversion, intelmeLv, intelmeTF);
             intelrpsTF = differs(intelrps, intelrpsversion, intelrpsLv, intelrpsTF);
-            sdaTF = differs(sda, sdaversion, sdaLv, sdaTF);
+            // As in Smart Update, the name "Smart Driver Agent" makes the update due whatever its version.
+            sdaTF = sda != null && sdaLn == "Smart Driver Agent" || differs(sda, sdaversion, sdaLv, sdaTF);
             dlanTF = differs(dlan, dlanversion, dlanLv, dlanTF);
-            hotkeyTF = differs(hotkey, hotkeyversion, hotkeyLv, hotkeyTF);
+            if (hotkey != null && hotkeyLv == null)
+            {
+                // With no hotkey tool installed, the update is due only on the models Smart Update lists.
+                hotkeyTF = hotkeyTF || Array.IndexOf(new[] { "P2742", "Q1742", "X11", "Q2546", "P27K", "Q2556", "Q2452", "Q2756", "Q1700", "Q2552", "P15", "P27G", "Q2550", "Q21", "P17" }, modelname) >= 0;
+            }
+            else
+            {
+                hotkeyTF = differs(hotkey, hotkeyversion, hotkeyLv, hotkeyTF);
+            }
             smar_switchTF = differs(smar_switch, smar_switchversion, smar_switchLv, smar_switchTF);
             usb_backupTF = differs(usb_backup, usb_backupversion, usb_backupLv, usb_backupTF);
             apTF = differs(ap, apversion, apLv, apTF);

@@ -94,7 +94,7 @@ namespace Smart_update
                 // The notice goes to HWND_BROADCAST, so every top-level window receives MSG_SHOW.
                 // The wParam code identifies the component whose check failed: here it is the
                 // chipset.
-                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x041C, IntPtr.Zero);
+                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x041C, 0);
             }
             try
             {
@@ -143,7 +143,7 @@ namespace Smart_update
             catch
             {
                 this.f3.TopMost = false;
-                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x041D, IntPtr.Zero);
+                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x041D, 0);
             }
             try
             {
@@ -192,7 +192,7 @@ namespace Smart_update
             catch
             {
                 this.f3.TopMost = false;
-                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x041E, IntPtr.Zero);
+                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x041E, 0);
             }
             try
             {
@@ -241,7 +241,7 @@ namespace Smart_update
             catch
             {
                 this.f3.TopMost = false;
-                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x041F, IntPtr.Zero);
+                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x041F, 0);
             }
             try
             {
@@ -291,7 +291,7 @@ namespace Smart_update
             catch
             {
                 this.f3.TopMost = false;
-                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x0420, IntPtr.Zero);
+                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x0420, 0);
             }
             try
             {
@@ -341,7 +341,7 @@ namespace Smart_update
             catch
             {
                 this.f3.TopMost = false;
-                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x0421, IntPtr.Zero);
+                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x0421, 0);
             }
             try
             {
@@ -391,7 +391,7 @@ namespace Smart_update
             catch
             {
                 this.f3.TopMost = false;
-                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x0422, IntPtr.Zero);
+                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x0422, 0);
             }
             try
             {
@@ -441,7 +441,7 @@ namespace Smart_update
             catch
             {
                 this.f3.TopMost = false;
-                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x0423, IntPtr.Zero);
+                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x0423, 0);
             }
             try
             {
@@ -498,7 +498,7 @@ namespace Smart_update
             catch
             {
                 this.f3.TopMost = false;
-                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x0424, IntPtr.Zero);
+                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x0424, 0);
             }
             try
             {
@@ -547,7 +547,7 @@ namespace Smart_update
             catch
             {
                 this.f3.TopMost = false;
-                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x0425, IntPtr.Zero);
+                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x0425, 0);
             }
             try
             {
@@ -597,7 +597,7 @@ namespace Smart_update
             catch
             {
                 this.f3.TopMost = false;
-                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x0426, IntPtr.Zero);
+                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x0426, 0);
             }
             try
             {
@@ -647,7 +647,7 @@ namespace Smart_update
             catch
             {
                 this.f3.TopMost = false;
-                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x0427, IntPtr.Zero);
+                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x0427, 0);
             }
             try
             {
@@ -697,7 +697,7 @@ namespace Smart_update
             catch
             {
                 this.f3.TopMost = false;
-                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x0428, IntPtr.Zero);
+                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x0428, 0);
             }
             try
             {
@@ -747,7 +747,7 @@ namespace Smart_update
             catch
             {
                 this.f3.TopMost = false;
-                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x0429, IntPtr.Zero);
+                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x0429, 0);
             }
             try
             {
@@ -797,7 +797,7 @@ namespace Smart_update
             catch
             {
                 this.f3.TopMost = false;
-                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x042A, IntPtr.Zero);
+                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x042A, 0);
             }
             try
             {
@@ -846,7 +846,7 @@ namespace Smart_update
             catch
             {
                 this.f3.TopMost = false;
-                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x042B, IntPtr.Zero);
+                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x042B, 0);
             }
             try
             {
@@ -896,7 +896,7 @@ namespace Smart_update
             catch
             {
                 this.f3.TopMost = false;
-                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x042C, IntPtr.Zero);
+                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x042C, 0);
             }
             try
             {
@@ -953,7 +953,7 @@ namespace Smart_update
             catch
             {
                 this.f3.TopMost = false;
-                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x042D, IntPtr.Zero);
+                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x042D, 0);
             }
             try
             {
@@ -1003,7 +1003,7 @@ namespace Smart_update
             catch
             {
                 this.f3.TopMost = false;
-                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x042E, IntPtr.Zero);
+                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x042E, 0);
             }
             try
             {
@@ -1053,7 +1053,7 @@ namespace Smart_update
             catch
             {
                 this.f3.TopMost = false;
-                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x042F, IntPtr.Zero);
+                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x042F, 0);
             }
             // BIOS and EC are judged together in one try block, so a parse failure in either one
             // sends the single notice 0x0430 and leaves both flags as they were. The EC check
@@ -1221,7 +1221,7 @@ namespace Smart_update
             catch
             {
                 this.f3.TopMost = false;
-                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x0430, IntPtr.Zero);
+                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x0430, 0);
             }
             try
             {
@@ -1273,7 +1273,7 @@ namespace Smart_update
             catch
             {
                 this.f3.TopMost = false;
-                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x0431, IntPtr.Zero);
+                SendMessage(HWND_BROADCAST, MSG_SHOW, (nuint)0x0431, 0);
             }
         }
     }

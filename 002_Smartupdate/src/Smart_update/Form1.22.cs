@@ -65,6 +65,12 @@ namespace Smart_update
             { "C504", "C504", null },
             { "BRATEVEL C404", "C404", null },
             { "C404", "C404", null },
+            { "BRATEVEL C505", "C505", "v1" },
+            { "C505", "C505", "v1" },
+            { "C505 v4", "C505", "v4" },
+            { "BRATEVEL C405", "C405", "v1" },
+            { "C405", "C405", "v1" },
+            { "C405 v4", "C405", "v4" },
             { "C406", "C406", null },
             { "Q2550M", "Q2550", null },
             { "P17F", "P17", "nr" },
@@ -139,7 +145,7 @@ namespace Smart_update
             {
                 foreach (ManagementObject mo in new ManagementObjectSearcher("SELECT * FROM win32_BIOS").Get())
                 {
-                    p27bioslv = mo["SMBIOSBIOSVersion"].ToString();
+                    p27bioslv = mo["SMBIOSBIOSVersion"].ToString().Trim();
                 }
             }
 

@@ -22,7 +22,7 @@ namespace Smart_update
         [DllImport("user32.dll", EntryPoint = "SendMessageA")]
         private static extern int SendMessage(int hwnd, int wMsg, int wParam, int lParam);
         [DllImport("user32.dll", CharSet = CharSet.Auto)]
-        private static extern IntPtr SendMessage(IntPtr hWnd, UInt32 Msg, UIntPtr wParam, IntPtr lParam);
+        private static extern IntPtr SendMessage(IntPtr hWnd, UInt32 Msg, UIntPtr wParam, nint lParam);
         [DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true)]
         private static extern uint RegisterWindowMessage(string lpString);
 
