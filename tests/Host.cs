@@ -133,6 +133,16 @@ namespace Tests
             catch (UnauthorizedAccessException) { return false; }
         }
 
+        // The live processes of that name (the host names each after its .exe).
+        public static int Running(string name) =>
+            Array.FindAll(Directory.GetDirectories("/proc"), dir => Stat(dir).StartsWith("(" + name + ") ") && !Stat(dir).Contains(") Z ")).Length;
+
+        static string Stat(string dir)
+        {
+            try { return File.ReadAllText(Path.Combine(dir, "stat")).Substring(dir.Length - 5); }
+            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is ArgumentException) { return ""; }
+        }
+
         public void Dispose()
         {
             // Every process of this host works in its install folder: end them all.

@@ -163,7 +163,7 @@ namespace Tests
         }
 
         [Fact]
-        public void WindowMovesWhenDraggedAndCloseCleansUp()
+        public void WindowMovesWhenDraggedOpensTheVendorLinkAndCloseCleansUp()
         {
             using (var host = new Host())
             {
@@ -176,6 +176,9 @@ namespace Tests
                 xdotool.WaitForExit();
                 Assert.Equal(2, positions.Count);
                 Assert.NotEqual(positions[0].Value, positions[1].Value);
+                Host.Click(Title, 700, 585); // vendor link: the browser opens it, the window stays
+                Assert.True(Host.Until(() => host.Ran("iexplore.exe www.driver-vendor.example")));
+                Assert.False(smart.HasExited);
                 Host.Click(Title, 784, 14); // close
                 Assert.True(smart.WaitForExit(10000));
                 Assert.False(File.Exists(Path.Combine(host.Temp, "P34.xml")));

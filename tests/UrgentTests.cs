@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -19,9 +20,12 @@ namespace Tests
         {
             using (var host = new Host())
             {
+                // urgent starts RALLALIA, whose second copy ends (PrevInstance).
+                host.Start("RALLALIA", "RALLALIA");
                 var urgent = host.Start("urgent", Title);
                 Assert.False(urgent.HasExited);
-                Assert.True(Host.Until(() => Host.Window("RALLALIA")));
+                Thread.Sleep(3000);
+                Assert.Equal(1, Host.Running("RALLALIA.exe"));
                 Assert.True(File.Exists(Saved(host)));
                 string runOnce = Path.Combine(host.Dir, "registry/LocalMachine/software/wow6432node/microsoft/windows/currentversion/runonce/values.xml");
                 Assert.Contains("Smart Update\\urgent.exe", File.ReadAllText(runOnce));

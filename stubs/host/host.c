@@ -5,7 +5,8 @@
  * 1. Windows paths. Mono reads "C:\x\y" and "temp\x" as one relative file name
  *    (its MONO_IOMAP maps backslashes in absolute paths only). The file functions
  *    that Mono calls map a path with a drive letter C: to $SMART_HOST_DRIVE (the
- *    stand-in C: drive) and backslashes to slashes.
+ *    stand-in C: drive), the drive-less form that Process.Start hands on too, and
+ *    backslashes to slashes.
  *
  * 2. Process names. Each managed program gets its own process name, as Windows does
  * (Process.GetProcessesByName("RALLALIA"), or the name of an installer that a program
@@ -60,7 +61,7 @@ __attribute__((constructor)) static void own_name(void)
         argv[argc++] = p;
     argv[argc] = NULL;
 
-    const char *exe = NULL;
+    char *exe = NULL;
     for (int i = 1; i < argc && !exe; i++) {
         size_t len = strlen(argv[i]);
         if (argv[i][0] != '-' && len > 4 && strcasecmp(argv[i] + len - 4, ".exe") == 0)
@@ -68,11 +69,19 @@ __attribute__((constructor)) static void own_name(void)
     }
     if (!exe)
         return;
+    /* Mono takes a program's own name from the text after the last '/' of its .exe argument:
+     * a program started as "C:\x\y.exe" gets it as "C:/x/y.exe". */
+    int windows_path = 0;
     const char *exe_name = exe;
-    for (const char *p = exe; *p; p++)
-        if (*p == '/' || *p == '\\')
+    for (char *p = exe; *p; p++) {
+        if (*p == '\\') {
+            *p = '/';
+            windows_path = 1;
+        }
+        if (*p == '/')
             exe_name = p + 1;
-    if (strcmp(exe_name, self_name) == 0)
+    }
+    if (strcmp(exe_name, self_name) == 0 && !windows_path)
         return;
 
     snprintf(mono, sizeof mono, "%s/.mono-sgen", bin);
@@ -82,16 +91,37 @@ __attribute__((constructor)) static void own_name(void)
     execv(link_path, argv);
 }
 
+/* Process.Start hands on "C:\x\y" without its drive letter, as "/x/y": a path whose first
+ * folder is not at the root but is on the stand-in drive is on that drive. */
+static int driveless(const char *path, const char *drive)
+{
+    static int (*real_access)(const char *, int);
+    char top[PATH_MAX];
+    if (!real_access)
+        real_access = (int (*)(const char *, int))dlsym(RTLD_NEXT, "access");
+    if (path[0] != '/' || path[1] == '/' || !path[1])
+        return 0;
+    size_t len = strcspn(path + 1, "/") + 1;
+    snprintf(top, sizeof top, "%.*s", (int)len, path);
+    if (real_access(top, F_OK) == 0)
+        return 0;
+    snprintf(top, sizeof top, "%s%.*s", drive, (int)len, path);
+    return real_access(top, F_OK) == 0;
+}
+
 static const char *map(const char *path, char *buf)
 {
     const char *drive = getenv("SMART_HOST_DRIVE");
-    int has_drive = path && (path[0] == 'C' || path[0] == 'c') && path[1] == ':' && drive;
-    if (!path || (!has_drive && !strchr(path, '\\')))
+    if (!path || !drive)
+        return path;
+    int has_drive = (path[0] == 'C' || path[0] == 'c') && path[1] == ':';
+    int drive_less = !has_drive && driveless(path, drive);
+    if (!has_drive && !drive_less && !strchr(path, '\\'))
         return path;
     size_t n = 0;
-    if (has_drive) {
+    if (has_drive || drive_less) {
         n = snprintf(buf, PATH_MAX, "%s", drive);
-        path += 2;
+        path += has_drive ? 2 : 0;
     }
     for (; *path && n < PATH_MAX - 1; path++)
         buf[n++] = *path == '\\' ? '/' : *path;

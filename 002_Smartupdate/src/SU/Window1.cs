@@ -10,13 +10,15 @@ namespace SU
 {
     /// <summary>
     /// The modal download dialog: it downloads link to path and closes. Created without them, it
-    /// takes downloadLINK and savePath from temp\driver.xml, which its callers write first.
+    /// takes downloadLINK and savePath from temp\driver.xml, which its callers write first. A
+    /// failed download throws from ShowDialog, to its caller, as a synchronous download would.
     /// </summary>
     public class Window1 : Window
     {
         public string link;
         public string path;
         private readonly ProgressBar progress = new ProgressBar { Height = 18, Margin = new Thickness(12) };
+        private Exception error;
 
         public Window1()
         {
@@ -40,8 +42,18 @@ namespace SU
             }
             WebClient client = new WebClient();
             client.DownloadProgressChanged += (s, a) => progress.Value = a.ProgressPercentage;
-            client.DownloadFileCompleted += (s, a) => Close();
+            client.DownloadFileCompleted += (s, a) => { error = a.Error; Close(); };
             client.DownloadFileAsync(new Uri(link), path);
+        }
+
+        public new bool? ShowDialog()
+        {
+            bool? result = base.ShowDialog();
+            if (error != null)
+            {
+                throw error;
+            }
+            return result;
         }
     }
 }
