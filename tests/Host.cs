@@ -121,27 +121,27 @@ namespace Tests
             return true;
         }
 
-        static bool OrphanZombie(string dir)
+        // A process's name, state and parent, from /proc/<pid>/stat ("<pid> (<name>) <state> <parent> ...");
+        // null once it is gone.
+        static string[] Stat(string dir)
         {
             try
             {
                 string stat = File.ReadAllText(Path.Combine(dir, "stat"));
-                string[] fields = stat.Substring(stat.LastIndexOf(')') + 2).Split(' ');
-                return fields[0] == "Z" && fields[1] == "1" && stat.Contains(".ex");
+                int start = stat.IndexOf('(') + 1, end = stat.LastIndexOf(')');
+                string[] fields = stat.Substring(end + 2).Split(' ');
+                return new[] { stat.Substring(start, end - start), fields[0], fields[1] };
             }
-            catch (IOException) { return false; }
-            catch (UnauthorizedAccessException) { return false; }
+            catch (IOException) { return null; }
+            catch (UnauthorizedAccessException) { return null; }
         }
+
+        static bool OrphanZombie(string dir) =>
+            Stat(dir) is string[] stat && stat[1] == "Z" && stat[2] == "1" && stat[0].Contains(".ex");
 
         // The live processes of that name (the host names each after its .exe).
         public static int Running(string name) =>
-            Array.FindAll(Directory.GetDirectories("/proc"), dir => Stat(dir).StartsWith("(" + name + ") ") && !Stat(dir).Contains(") Z ")).Length;
-
-        static string Stat(string dir)
-        {
-            try { return File.ReadAllText(Path.Combine(dir, "stat")).Substring(dir.Length - 5); }
-            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is ArgumentException) { return ""; }
-        }
+            Array.FindAll(Directory.GetDirectories("/proc"), dir => Stat(dir) is string[] stat && stat[0] == name && stat[1] != "Z").Length;
 
         public void Dispose()
         {
