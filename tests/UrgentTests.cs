@@ -71,6 +71,8 @@ namespace Tests
             using (var host = new Host())
             {
                 var urgent = host.Start("urgent", Title);
+                // A second start on the same host (RunOnce, another logon) exits and leaves the first one working.
+                Assert.True(host.Start("urgent").WaitForExit(30000));
                 Host.Keys(Title, "space");
                 Assert.True(urgent.WaitForExit(90000));
                 Assert.True(Host.Until(() => host.Ran("P34FB0E.exe")));
