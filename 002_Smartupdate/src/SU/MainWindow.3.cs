@@ -112,12 +112,16 @@
                 else { dll_compare = true; update_dll(); }
             }
             //===========下載更新的sumkt.dll到本地端==================================================
+            private bool dll_updating = false;
             private void update_dll()//連到伺服器端下載更新
             {
+                if (dll_updating) { return; }
+                dll_updating = true;
                 System.Net.WebClient client4 = new System.Net.WebClient();
                 try { client4.DownloadFile(dll_link, System.IO.Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName) + "\\sumkt.dll"); }
                 catch (Exception ex) { MessageBox.Show(ex.ToString()); }
-                dll_compare_function();
+                try { dll_compare_function(); }
+                finally { dll_updating = false; }
                 mkt_hv();
             }
             //===========ChipsetUtility==================================================
