@@ -792,7 +792,7 @@ namespace SU
 
         private void checkin_Tick(object sender, EventArgs e)
         {
-            Process[] pocesses;
+            Process[] pocesses = null;
             if (saveName.Length > 8)
             {
                 if (saveName.Substring(0, 8) == "touchpad" && modelflag.Content.ToString() == "P2542")
@@ -835,7 +835,7 @@ namespace SU
                 pocesses = Process.GetProcessesByName("FWdriver_v Setup");
             }
             //例外處理end
-            else
+            else if (saveName.Length <= 8)
             {
                 pocesses = Process.GetProcessesByName(saveName.Substring(0, saveName.Length - 4));
             }
@@ -864,7 +864,7 @@ namespace SU
 
         void op_Tick(object sender, EventArgs e)
         {
-            if (this.Opacity.ToString() == "1.1")
+            if (Math.Round(this.Opacity, 1) >= 1.1)
             {
                 this.IsEnabled = true;
                 this.Opacity = 1;
