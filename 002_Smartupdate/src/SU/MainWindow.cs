@@ -538,7 +538,7 @@ namespace SU
 				if (intelrs != null || inteltxei != null)
 				{
 					string DriverName = null;
-          			if (modelflag.Content.ToString() != "S10M" && modelflag.Content.ToString() != "Q2550" && modelflag.Content.ToString() != "Q21")
+          			if (modelflag.Content.ToString() != "S10M" && modelflag.Content.ToString() != "Q2550" && modelflag.Content.ToString() != "Q21" && (modelflag.Content.ToString() != "S11B" || resume != "inteltxei"))
           			{	          
 						if (raid_exist ==false)
 						{
