@@ -36,7 +36,7 @@ namespace SU
             InitializeComponent();
             this.DataContext = this;
             checkin.Tick += new EventHandler(checkin_Tick);
-            checkin.Interval = new TimeSpan(2000);
+            checkin.Interval = TimeSpan.FromMilliseconds(2000);
             op.Tick += new EventHandler(op_Tick);
             op.Interval = new TimeSpan(5000);
         }
@@ -176,6 +176,10 @@ namespace SU
 
         public void delZip()
         {
+            if (!Directory.Exists(Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName) + "\\temp"))
+            {
+                return;
+            }
             string[] fs = Directory.GetFiles(Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName) + "\\temp", "*.zip");
             if (fs.Length != 0)
             {
