@@ -61,7 +61,7 @@ namespace Smart_update
                                     }
                                     else if (kk.Length > 36)
                                     {
-                                        if (kk.Substring(0, 36) == bt.Substring(0, 36))
+                                        if (bt.Length >= 36 && kk.Substring(0, 36) == bt.Substring(0, 36))
                                         {
                                             btLn = kk;
                                             clean(ref btLn);
