@@ -693,7 +693,11 @@ namespace Smart_update
                 communication_bg3.Location = new Point(chipset_bg3.Location.X, vga_bg3.Location.Y + vga_bg3.Size.Height + 1);
             }
             communication_bg3.Size = new Size(155, 38 * communication_count + 1);
-            if (communication_count == 2)
+            if (communication_count == 1)
+            {
+                communication_bg3.BackgroundImage = global::Smart_update.Properties.Resources.bg3_01;
+            }
+            else if (communication_count == 2)
             {
                 communication_bg3.BackgroundImage = global::Smart_update.Properties.Resources.bg3_02;
             }
