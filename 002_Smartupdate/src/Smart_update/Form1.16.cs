@@ -1480,16 +1480,26 @@ namespace Smart_update
             // "ap", which moves the btn_ap controls. Only counts of one and two are handled.
             if (osd_group.Count != 0)
             {
-                // With one entry the key is not read, and the btn_osd pair always takes row one.
-                // btn_ap and apold are not moved in this case.
+                // With one entry, an "ap" key puts the btn_ap pair on row one; any other text puts
+                // the btn_osd pair there.
                 if (osd_group.Count == 1)
                 {
-                    // The button Y anchors to osd_bg3 and osd_bg4, so those panels must already be
-                    // placed before this runs.
-                    btn_osd.Location = new Point(584, osd_bg3.Location.Y + 3);     //改变按钮位置
-                    btn_osd1.Location = new Point(423, osd_bg4.Location.Y + 3);
+                    if (osd_group[0].ToString() == "ap")
+                    {
+                        btn_ap.Location = new Point(584, osd_bg3.Location.Y + 3);     //改变按钮位置
+                        btn_ap1.Location = new Point(423, osd_bg4.Location.Y + 3);
 
-                    osdold.Location = new Point(osdold.Location.X, btn_osd.Location.Y + 17 - osdold.Size.Height / 2);
+                        apold.Location = new Point(apold.Location.X, btn_ap.Location.Y + 17 - apold.Size.Height / 2);
+                    }
+                    else
+                    {
+                        // The button Y anchors to osd_bg3 and osd_bg4, so those panels must already be
+                        // placed before this runs.
+                        btn_osd.Location = new Point(584, osd_bg3.Location.Y + 3);     //改变按钮位置
+                        btn_osd1.Location = new Point(423, osd_bg4.Location.Y + 3);
+
+                        osdold.Location = new Point(osdold.Location.X, btn_osd.Location.Y + 17 - osdold.Size.Height / 2);
+                    }
 
                 }
                 else if (osd_group.Count == 2)
