@@ -1213,7 +1213,6 @@ namespace Smart_update
                             clean(ref device);
                             if (device.Contains("(R) USB 3.0"))
                             {
-                                MessageBox.Show("Q");
                                 usb30Ln = device;
                                 path = queryObj["PathName"].ToString();
                                 break;
