@@ -445,6 +445,10 @@ namespace Smart_update
             {
                 other_bg2.BackgroundImage = Properties.Resources.bg2_03;
             }
+            else if (other_count == 4)
+            {
+                other_bg2.BackgroundImage = Properties.Resources.bg2_04;
+            }
 
 
             osd_bg2.Location = new Point(chipset_bg2.Location.X, other_bg2.Location.Y + other_bg2.Size.Height);
@@ -584,6 +588,10 @@ namespace Smart_update
             {
                 other_bg4.BackgroundImage = Properties.Resources.bg4_03;
             }
+            else if (other_count == 4)
+            {
+                other_bg4.BackgroundImage = Properties.Resources.bg4_04;
+            }
 
 
             osd_bg4.Location = new Point(chipset_bg4.Location.X, other_bg4.Location.Y + other_bg4.Size.Height);
@@ -653,7 +661,11 @@ namespace Smart_update
                 communication_bg3.Location = new Point(chipset_bg3.Location.X, vga_bg3.Location.Y + vga_bg3.Size.Height + 1);
             }
             communication_bg3.Size = new Size(155, communication_count * 38 + 1);
-            if (communication_count == 2)
+            if (communication_count == 1)
+            {
+                communication_bg3.BackgroundImage = Properties.Resources.bg3_01;
+            }
+            else if (communication_count == 2)
             {
                 communication_bg3.BackgroundImage = Properties.Resources.bg3_02;
             }
@@ -720,6 +732,10 @@ namespace Smart_update
             else if (other_count == 3)
             {
                 other_bg3.BackgroundImage = Properties.Resources.bg3_03;
+            }
+            else if (other_count == 4)
+            {
+                other_bg3.BackgroundImage = Properties.Resources.bg3_04;
             }
 
 
