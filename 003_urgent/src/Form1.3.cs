@@ -971,12 +971,12 @@ namespace urgent {
                 }
                 // The hex text of byte 23 is always two characters long here, for example "0e".
                 ecLn += SKUstring2;
-                // The top four binary digits are parsed as a decimal number and then written in
-                // hex. For example, "1010" is read as one thousand and ten, which gives "3f2". A
+                // The top four binary digits are read as a binary number and then written in
+                // hex. For example, "1010" gives "a". A
                 // result with one hex digit is padded to "T0x". When all four digits are zero, no
                 // T part is added.
                 if (SKUstring.Substring(0, 4) != "0000") {
-                    int tmp = int.Parse(SKUstring.Substring(0, 4));
+                    int tmp = System.Convert.ToInt32(SKUstring.Substring(0, 4), 2);
                     String tmpstr = System.Convert.ToString(tmp, 16);
                     if (tmpstr.Length < 2) {
                         ecLn = ecLn + "T0" + tmpstr;
