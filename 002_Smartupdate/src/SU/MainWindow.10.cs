@@ -3584,7 +3584,7 @@ namespace SU
 													}
 													btn_bios1.Tag = clean_temp;
 												}
-												else if (secT.Name == "default_ec")
+												else if (secT.Name == "default_ec1")
 													ec_df = secT.InnerText.ToString(); //u2142 default ec
 												else if (secT.Name == "default_link1")
 													biosLink_df = secT.InnerText.ToString(); //u2142 default link
