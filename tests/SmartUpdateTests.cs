@@ -32,9 +32,16 @@ namespace Tests
             using (var host = new Host())
             {
                 Started(host);
+                // A Bluetooth name under 36 characters in the catalogue, and an installed one over 36.
+                Host.Edit(Path.Combine(host.Www, "driverupdate.example/driver/P34/P34.xml"), "    <osd>",
+                    "    <bt><name version=\"1.1\">Bluetooth Adapter</name><default_name version=\"1.0\">Bluetooth Adapter</default_name></bt>\n    <osd>");
+                string bt = Path.Combine(host.Dir, "registry/LocalMachine/system/controlset001/control/class/{e0cbf06c-cd8b-4647-bb8a-263b43f0f974}/0000");
+                Directory.CreateDirectory(bt);
+                File.WriteAllText(Path.Combine(bt, "values.xml"), "<values><value type=\"string\" name=\"DriverDesc\">Generic Bluetooth Radio with Low Energy Support</value></values>");
                 var smart = Window(host);
                 Assert.True(File.Exists(Path.Combine(host.Temp, "driver.xml")));
                 Assert.False(smart.HasExited);
+                Assert.Equal(1, Host.Windows(Title)); // no error box from RALLALIA
             }
         }
 
