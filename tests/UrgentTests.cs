@@ -93,7 +93,7 @@ namespace Tests
             }
         }
 
-        // step_5 on the catalogue versions (*version, bios date) and the installed ones (*Lv, biosLn).
+        // compare on the catalogue versions (*version, bios date) and the installed ones (*Lv, biosLn).
         static bool Flag(string flag, params string[] fields)
         {
             var form = FormatterServices.GetUninitializedObject(typeof(urgent.Form1));
@@ -103,12 +103,12 @@ namespace Tests
             type.GetField("updates", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new System.Collections.Generic.List<string[]>());
             for (int i = 0; i < fields.Length; i += 2)
                 type.GetField(fields[i], BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, fields[i + 1]);
-            type.GetMethod("step_5", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+            type.GetMethod("compare", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
             return (bool)type.GetField(flag, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         [Fact]
-        public void Step5FlagsByTheCompareRules()
+        public void CompareFlagsByTheRules()
         {
             // Drivers: part-wise over the catalogue's parts; no installed version updates; no entry, none.
             Assert.True(Flag("chipsetTF", "chipset", "c", "chipsetversion", "10.0.27", "chipsetLv", "9.4.0.1026"));

@@ -52,7 +52,7 @@ namespace urgent
         /// Flags each driver whose catalogue version differs from the installed one, by the rules
         /// of Smart Update's compare, and lists the flagged ones on the notice.
         /// </summary>
-        private void step_5()
+        private void compare()
         {
             chipsetTF = differs(chipset, chipsetversion, chipsetLv, chipsetTF);
             vgaTF = differs(vga, vgaversion, vgaLv, vgaTF);

@@ -9,7 +9,7 @@ using Microsoft.Win32;
 
 namespace urgent {
     public partial class Form1 : Form {
-        private void step_4() {
+        private void driver_detect() {
             string DriverDescription;
             //Check Chipset Device Software or SCSI or other component or device driver
             ManagementObjectSearcher searcher = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win32_PnPEntity");

@@ -12,7 +12,7 @@ namespace urgent
 {
     public partial class Form1 : Form
     {
-        #region step3
+        #region read_catalogue
 
         /// <summary>
         /// Reads the driver catalogue at modelpath and fills the name, version and link fields for
@@ -22,7 +22,7 @@ namespace urgent
         /// caught here. A bad file, a missing attribute or a short device ID ends the step part
         /// way, with some fields already set.
         /// </summary>
-        private void step_3()
+        private void read_catalogue()
         {
             // XmlDocument.Load throws if the file at modelpath is missing or is not well-formed
             // XML.

@@ -234,20 +234,20 @@ namespace urgent
             }
 
             raid_detect();
-            step_1();
-            step_2();
+            model_detect();
+            download_catalogue();
 
             try
             {
-                step_3();
+                read_catalogue();
             }
             catch //網路出現問題
             {
                 Environment.Exit(Environment.ExitCode);
             }
 
-            step_4();
-            step_5();
+            driver_detect();
+            compare();
 
             if (!chipsetTF && !vgaTF && !audioTF && !lanTF && !wifiTF && !usb30TF && !cardreaderTF && !osdTF && !intelrsTF && !btTF && !intelmeTF && !touchpadTF && !three5gTF && !nvgaTF && !intelrpsTF && !sdaTF && !dlanTF && !hotkeyTF && !biosTF && !smar_switchTF && !usb_backupTF && !apTF)
             {
@@ -280,7 +280,7 @@ namespace urgent
             }
         }
 
-        private void step_1()
+        private void model_detect()
         {
             ManagementObjectSearcher computerSystemSearcher = new ManagementObjectSearcher("SELECT * FROM win32_computersystem");
             foreach (ManagementObject queryObj in computerSystemSearcher.Get())
@@ -543,7 +543,7 @@ namespace urgent
             }
         }
 
-        private void step_2()
+        private void download_catalogue()
         {
             try
             {
