@@ -792,60 +792,60 @@ namespace SU
 
         private void checkin_Tick(object sender, EventArgs e)
         {
-            Process[] pocesses = null;
+            Process[] processes = null;
             if (saveName.Length > 8)
             {
                 if (saveName.Substring(0, 8) == "touchpad" && modelflag.Content.ToString() == "P2542")
                 {
-                    pocesses = Process.GetProcessesByName("dpinst");
+                    processes = Process.GetProcessesByName("dpinst");
                 }
                 else if (saveName.Substring(0, 8) == "touchpad" && modelflag.Content.ToString() == "P25")
                 {
-                    pocesses = Process.GetProcessesByName("dpinst");
+                    processes = Process.GetProcessesByName("dpinst");
                 }
                 else if (saveName.Substring(0, 8) == "touchpad" && modelflag.Content.ToString() == "P27K")
                 {
-                    pocesses = Process.GetProcessesByName("dpinst");
+                    processes = Process.GetProcessesByName("dpinst");
                 }
                 else if (saveName.Substring(0, 8) == "touchpad" && modelflag.Content.ToString() == "Q1700")
                 {
-                    pocesses = Process.GetProcessesByName("dpinst");
+                    processes = Process.GetProcessesByName("dpinst");
                 }
                 else if (saveName.Substring(0, 8) == "touchpad" && modelflag.Content.ToString() == "P27G")
                 {
-                    pocesses = Process.GetProcessesByName("dpinst");
+                    processes = Process.GetProcessesByName("dpinst");
                 }
                 else if (saveName.Substring(0, 8) == "touchpad" && modelflag.Content.ToString() == "Q2550")
                 {
-                    pocesses = Process.GetProcessesByName("dpinst");
+                    processes = Process.GetProcessesByName("dpinst");
                 }
                 else if (saveName.Substring(0, 8) == "touchpad" && modelflag.Content.ToString() == "Q21")
                 {
-                    pocesses = Process.GetProcessesByName("dpinst");
+                    processes = Process.GetProcessesByName("dpinst");
                 }
                 else
                 {
-                    pocesses = Process.GetProcessesByName(saveName.Substring(0, saveName.Length - 4));
+                    processes = Process.GetProcessesByName(saveName.Substring(0, saveName.Length - 4));
                 }
             }
             
             //例外處理start
             if (saveName.Substring(0, 6) == "hotkey" && modelflag.Content.ToString() == "Q2452" && osflag.Content.ToString() == "Windows 8.1")
             {
-                pocesses = Process.GetProcessesByName("FWdriver_v Setup");
+                processes = Process.GetProcessesByName("FWdriver_v Setup");
             }
             //例外處理end
             else if (saveName.Length <= 8)
             {
-                pocesses = Process.GetProcessesByName(saveName.Substring(0, saveName.Length - 4));
+                processes = Process.GetProcessesByName(saveName.Substring(0, saveName.Length - 4));
             }
 
-            if (pocesses.Length != 0)
+            if (processes.Length != 0)
             {
                 checking_status = true;
             }
 
-            if (checking_status == true && pocesses.Length == 0)
+            if (checking_status == true && processes.Length == 0)
             {
                 checkin.Stop();
                 delete_process();

@@ -1006,23 +1006,23 @@ namespace Smart_update
                         {
                             // Takes the text after the last '.'. With no '.', LastIndexOf is -1,
                             // so this yields the whole string. Example: "X.302" gives "302".
-                            string realversion = biosLv.Substring(biosLv.LastIndexOf(".") + 1, biosLv.Length - biosLv.LastIndexOf(".") - 1);
-                            string fakeversion = btn_bios1.Tag.ToString().Substring(btn_bios1.Tag.ToString().LastIndexOf(".") + 1, btn_bios1.Tag.ToString().Length - btn_bios1.Tag.ToString().LastIndexOf(".") - 1);
+                            string installedversion = biosLv.Substring(biosLv.LastIndexOf(".") + 1, biosLv.Length - biosLv.LastIndexOf(".") - 1);
+                            string officialversion = btn_bios1.Tag.ToString().Substring(btn_bios1.Tag.ToString().LastIndexOf(".") + 1, btn_bios1.Tag.ToString().Length - btn_bios1.Tag.ToString().LastIndexOf(".") - 1);
                             // Cuts from the last 'T' onward, so "302T1" becomes "302". An empty
                             // result makes the next Substring throw.
-                            if (realversion.Contains("T"))
+                            if (installedversion.Contains("T"))
                             {
-                                realversion = realversion.Substring(0, realversion.LastIndexOf("T"));
+                                installedversion = installedversion.Substring(0, installedversion.LastIndexOf("T"));
                             }
-                            if (fakeversion.Contains("T"))
+                            if (officialversion.Contains("T"))
                             {
-                                fakeversion = fakeversion.Substring(0, fakeversion.LastIndexOf("T"));
+                                officialversion = officialversion.Substring(0, officialversion.LastIndexOf("T"));
                             }
                             // A trailing 'R' on either side ends the comparison as "no update". If
                             // biosLv equals biostemp_df, the button Tag is reset to that value.
                             // Both strings need at least one character here, and the next branch
                             // needs at least two.
-                            if (realversion.Substring(realversion.Length - 1, 1) == "R" || fakeversion.Substring(fakeversion.Length - 1, 1) == "R")//for !R compare,ex:208!R and 0205!R.(without "!R" compare)
+                            if (installedversion.Substring(installedversion.Length - 1, 1) == "R" || officialversion.Substring(officialversion.Length - 1, 1) == "R")//for !R compare,ex:208!R and 0205!R.(without "!R" compare)
                             {
                                 biosTF_df = false;
                                 if (biosLv == biostemp_df)
@@ -1030,22 +1030,22 @@ namespace Smart_update
                                     btn_bios1.Tag = biostemp_df;
                                 }
                             }
-                            else if (realversion.Substring(1, 1) == "A" || realversion.Substring(1, 1) == "B" || realversion.Substring(1, 1) == "C" || realversion.Substring(1, 1) == "D" || fakeversion.Substring(1, 1) == "A" || fakeversion.Substring(1, 1) == "B" || fakeversion.Substring(1, 1) == "C" || fakeversion.Substring(1, 1) == "D")
+                            else if (installedversion.Substring(1, 1) == "A" || installedversion.Substring(1, 1) == "B" || installedversion.Substring(1, 1) == "C" || installedversion.Substring(1, 1) == "D" || officialversion.Substring(1, 1) == "A" || officialversion.Substring(1, 1) == "B" || officialversion.Substring(1, 1) == "C" || officialversion.Substring(1, 1) == "D")
                             {
-                                if (realversion == fakeversion)
+                                if (installedversion == officialversion)
                                 {
                                     biosTF_df = false;
                                 }
-                                else if (realversion != fakeversion)
+                                else if (installedversion != officialversion)
                                 {
                                     biosTF_df = true;
                                 }
                             }
-                            else if (Convert.ToInt32(realversion, 16) == Convert.ToInt32(fakeversion, 16))//ECTemp and ECLaunchpaf will be comparable
+                            else if (Convert.ToInt32(installedversion, 16) == Convert.ToInt32(officialversion, 16))//ECTemp and ECLaunchpaf will be comparable
                             {
                                 biosTF_df = false;
                             }
-                            else if (Convert.ToInt32(realversion, 16) < Convert.ToInt32(fakeversion, 16))
+                            else if (Convert.ToInt32(installedversion, 16) < Convert.ToInt32(officialversion, 16))
                             {
                                 biosTF_df = true;
                             }
