@@ -11,7 +11,7 @@ namespace SU
         #region AsusUpdate Compare
         /// <summary>
         /// Sets each component's ...TF flag: true when an update is due, false when it is current.
-        /// A component not installed (its field is null) is always false. When the web version is
+        /// A component not installed (its field is null) is always false. When the installed version is
         /// unknown (its ...Lv is null), the flag is true, except for hotkey and smar_switch, which
         /// have their own rules. Each component sits in its own try block, so one failing check
         /// does not stop the rest. The failing flag keeps whatever value it had before, and a
@@ -676,7 +676,7 @@ namespace SU
                     }
                     else if (hotkeyLv == null)
                     {
-                        // For hotkey, an unknown web version means an update is due only on the
+                        // For hotkey, an unknown installed version means an update is due only on the
                         // models listed here, matched by exact, case-sensitive caption text. On
                         // any other model hotkeyTF is left unchanged rather than set to false.
                         if (modelflag.Content.ToString() == "P2742" ||
@@ -1082,7 +1082,7 @@ namespace SU
             #endregion
 
             #region smar_switch
-            // Smart switch has two web versions. smar_switchLv1 is tried first. Only when it is
+            // Smart switch has two installed versions. smar_switchLv1 is tried first. Only when it is
             // null does the leading digit of the installed version choose the path: "3" means an
             // update is always due, and "2" means the installed version is compared against
             // smar_switchLv instead. Any other leading character leaves smar_switchTF as it was.
@@ -1366,9 +1366,9 @@ namespace SU
                         string[] biosNow = bios.Split('/');
                         string biosQ = null;
                         string biosV = null;
-                        // The loop runs over the parts of the web date, so an installed date with
+                        // The loop runs over the parts of the installed date, so a catalogue date with
                         // fewer '/' parts throws IndexOutOfRangeException and reports 1092. Extra
-                        // installed parts are ignored.
+                        // catalogue parts are ignored.
                         for (int i = 0; i < biosQue.Length; i++)
                         {
 
@@ -1393,8 +1393,8 @@ namespace SU
                         }
                         else if (Convert.ToInt32(biosQ) == Convert.ToInt32(biosV))
                         {
-                            // This takes the text after the last '.' of the web version and of the
-                            // installed tag. A string with no '.' gives LastIndexOf -1, so the
+                            // This takes the text after the last '.' of the installed version and of the
+                            // catalogue's tag. A string with no '.' gives LastIndexOf -1, so the
                             // whole string is used. For example, "X.1A2T3" gives "1A2T3".
                             string biosTempQ = biosLv.Substring(biosLv.LastIndexOf(".") + 1, biosLv.Length - biosLv.LastIndexOf(".") - 1);
                             string biosTempV = btn_bios2.Tag.ToString().Substring(btn_bios2.Tag.ToString().LastIndexOf(".") + 1, btn_bios2.Tag.ToString().Length - btn_bios2.Tag.ToString().LastIndexOf(".") - 1);
@@ -1416,7 +1416,7 @@ namespace SU
                             {
                                 biosTF = false;
 
-                                // When the web version matches biostemp, biostemp is also written
+                                // When the installed version matches biostemp, biostemp is also written
                                 // to btn_bios1.Tag. This only happens on the 'R' path.
                                 if (biosLv == biostemp)
                                 {

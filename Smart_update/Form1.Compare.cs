@@ -1062,11 +1062,11 @@ namespace Smart_update
             {
                 if (biosLv != null)
                 {
-                    // The installed BIOS string is needed only for the date compare. When it is
+                    // The catalogue's BIOS date is needed only for the date compare. When it is
                     // null, the date compare is skipped, but the EC check below still runs.
                     if (bios != null)
                     {
-                        // The installed and latest BIOS strings are split on '/', and the pieces
+                        // The installed and the catalogue's BIOS dates are split on '/', and the pieces
                         // are joined with nothing between them, so that the whole thing compares
                         // as one integer. For example, "2015/03/12" becomes "20150312" = 20150312.
                         // The joined digits must fit in an Int32 or Convert throws and the catch
@@ -1092,17 +1092,17 @@ namespace Smart_update
                         }
                         else if (Convert.ToInt32(Versiondir1) < Convert.ToInt32(Versiondir2))
                         {
-                            // A newer or an older latest BIOS date gives the same result: any
+                            // A newer or an older catalogue BIOS date gives the same result: any
                             // mismatch flags the BIOS.
                             biosTF = true;
                         }
                         else if (Convert.ToInt32(Versiondir1) == Convert.ToInt32(Versiondir2))
                         {
-                            // This is the text after the last '.' of biosLv. If there is no '.',
+                            // This is the text after the last '.' of the installed biosLv. If there is no '.',
                             // LastIndexOf returns -1 and the whole string is taken. For example,
                             // "ABC.1A2" gives "1A2".
                             string VersiondirLN = biosLv.Substring(biosLv.LastIndexOf(".") + 1, biosLv.Length - biosLv.LastIndexOf(".") - 1);
-                            // This applies the same after-last-dot rule to the installed value
+                            // This applies the same after-last-dot rule to the catalogue's value
                             // held in btn_bios.Tag. Tag must be non-null here, or ToString throws
                             // and the catch path runs.
                             string VersiondirON = this.btn_bios.Tag.ToString().Substring(this.btn_bios.Tag.ToString().LastIndexOf(".") + 1, this.btn_bios.Tag.ToString().Length - this.btn_bios.Tag.ToString().LastIndexOf(".") - 1);
@@ -1128,7 +1128,7 @@ namespace Smart_update
                                 // date and the suffix could differ in a way that would otherwise
                                 // flag an update.
                                 this.biosTF = false;
-                                // The button's Tag is reset to biostemp only when the latest BIOS
+                                // The button's Tag is reset to biostemp only when the installed BIOS
                                 // string matches it exactly. Otherwise Tag keeps its old value.
                                 if (biosLv == biostemp)
                                 {
@@ -1160,8 +1160,8 @@ namespace Smart_update
                                 }
                                 else if (Convert.ToInt32(VersiondirLN, 16) < Convert.ToInt32(VersiondirON, 16))
                                 {
-                                    // The flag is set only when the latest value is below the
-                                    // installed one. When the latest value is above it, neither
+                                    // The flag is set only when the installed value is below the
+                                    // catalogue's. When the installed value is above it, neither
                                     // branch runs and biosTF keeps whatever value it already had.
                                     biosTF = true;
                                 }
