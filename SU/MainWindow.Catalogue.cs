@@ -8,7 +8,7 @@ using Microsoft.Win32;
 
 namespace SU
 {
-    // The members SU calls that stand in the other parts: trans, delete_process, modelchooce (with
+    // The members SU calls that stand in the other parts: trans, delete_process, modelchoose (with
     // the catalogue download), om_check and fromXML from Smart_update, raid_detect from urgent,
     // written for SU's names (modelflag, osflag, bitflag) and rows (btn_S1 official, btn_S2 latest).
     public partial class MainWindow : Window
@@ -76,7 +76,7 @@ namespace SU
             }
         }
 
-        public void modelchooce()
+        public void modelchoose()
         {
             WebClient myWebClient = new WebClient();
             myWebClient.DownloadFile("http://driverupdate.example/record/modelname.xml", goal + "modelname.xml");

@@ -91,7 +91,7 @@ namespace SU
                 }
                 
                 trans();
-                modelchooce();
+                modelchoose();
                 
 
                 

@@ -176,7 +176,7 @@ namespace Smart_update
             }
             delete_process();
             trans();
-            modelchooce();
+            modelchoose();
             downloadXML();
             fromXML();
             detect();

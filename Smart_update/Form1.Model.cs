@@ -254,7 +254,7 @@ namespace Smart_update
             other_count = 0;
             bios_count = 0;
         }
-        public void modelchooce()
+        public void modelchoose()
         {
             WebClient myWebClient = new WebClient();
             myWebClient.DownloadFile("http://driverupdate.example/record/modelname.xml", goal + "modelname.xml");

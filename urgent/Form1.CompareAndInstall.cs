@@ -41,7 +41,7 @@ namespace urgent
         /// Windows deletes a RunOnce value when it runs it, so urgent registers itself again for
         /// the next logon, as Smart Update's key_check writes it.
         /// </summary>
-        private void regekey()
+        private void register_runonce()
         {
             RegistryKey runOnce = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\RunOnce", true);
             runOnce.SetValue("SmartUpdate", "C:\\Program Files\\NORRANO\\Smart Update\\urgent.exe");

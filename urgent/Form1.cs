@@ -226,7 +226,7 @@ namespace urgent
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            regekey();
+            register_runonce();
             Process.Start(@"C:\Program Files\NORRANO\Smart Update\RALLALIA.exe");
             if (!Directory.Exists(goal))
             {
