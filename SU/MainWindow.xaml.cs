@@ -176,7 +176,7 @@ namespace SU
 
         public void delZip()
         {
-            if (!Directory.Exists(Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName) + "\\temp"))
+            if (!Directory.Exists(goal))
             {
                 return;
             }
