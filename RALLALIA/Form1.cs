@@ -29,7 +29,7 @@ namespace RALLALIA
         private IntPtr HWND_BROADCAST = new IntPtr(0xffff);//广播
         private uint MSG_SHOW = RegisterWindowMessage("pintobar");//消息
         //驱动临时文件
-        public string fuck = Application.StartupPath + @"\temp\driver.xml";
+        public string driver_xml = Application.StartupPath + @"\temp\driver.xml";
         public Form1()
         {
             InitializeComponent();
@@ -503,7 +503,7 @@ namespace RALLALIA
         {
             string exepath = null;
             XmlDocument xmlDoc = new XmlDocument();
-            xmlDoc.Load(fuck);
+            xmlDoc.Load(driver_xml);
             XmlNode rootNode = xmlDoc.SelectSingleNode("driver");
             XmlNodeList nodeList2 = rootNode.ChildNodes;
             foreach (XmlNode xn in nodeList2)
@@ -514,7 +514,7 @@ namespace RALLALIA
                     exepath = xn.InnerText;
                 }
             }
-            xmlDoc.Save(fuck);
+            xmlDoc.Save(driver_xml);
             Process.Start(exepath);
         }
 
@@ -523,7 +523,7 @@ namespace RALLALIA
             //解压
             string exepath1 = null;
             XmlDocument xmlDoc = new XmlDocument();
-            xmlDoc.Load(fuck);
+            xmlDoc.Load(driver_xml);
             XmlNode rootNode = xmlDoc.SelectSingleNode("driver");
             XmlNodeList nodeList2 = rootNode.ChildNodes;
             foreach (XmlNode xn in nodeList2)
@@ -534,7 +534,7 @@ namespace RALLALIA
                     exepath1 = xn.InnerText;
                 }
             }
-            xmlDoc.Save(fuck);
+            xmlDoc.Save(driver_xml);
             ZipFile zip = ZipFile.Read(exepath1);
             zip.Password = "ZIP_PASSWORD_PLACEHOLDER";
             zip.ExtractAll(Application.StartupPath + @"\temp\bios");
